@@ -3,6 +3,7 @@
 // and reads typed commands. Usage: Office.exe [folder for received files]
 using System;
 using System.Drawing;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -16,7 +17,7 @@ namespace MEdiaSpaceOffice
     /// </summary>
     public static class Program
     {
-        private const string COMMANDS = "Commands: chat TEXT | door on|off | motion on|off | ring | quit";
+        private const string COMMANDS = "Commands: chat TEXT | door on|off | motion on|off | ring | send PATH | quit";
 
         private static OfficeConnection conn;
         private static int frames = 0;
@@ -38,6 +39,9 @@ namespace MEdiaSpaceOffice
             conn.OfficeDoorbellTriggered += delegate(bool value) { Console.WriteLine("Office doorbell rang."); };
             conn.HomeSkypeUserUpdated += delegate(string name) { Console.WriteLine("Home Skype name: " + name); };
             conn.StateUpdated += delegate(object sender, string key) { Console.WriteLine("Setting " + key + " = " + ((SubscriptionEventArgs)sender).Value); };
+
+            string folder = args.Length > 0 ? args[0] : "received";
+            conn.FileTransferRequested += delegate(string path) { Watch(new FileTransfer(conn, path, new DirectoryInfo(folder)), "Receiving").Accept(); };
 
             VideoManager video = new VideoManager(conn, new Size(320, 240), 15, 50);
             video.RemoteFrameReceived += delegate(object sender, Bitmap frame)
@@ -71,6 +75,14 @@ namespace MEdiaSpaceOffice
             Application.Run();
         }
 
+        private static FileTransfer Watch(FileTransfer transfer, string doing)
+        {
+            Console.WriteLine(doing + " " + transfer.FileName + " (" + transfer.Size + " bytes).");
+            transfer.Completed += delegate(object sender, EventArgs e) { Console.WriteLine(transfer.FileName + ": done."); };
+            transfer.Refused += delegate(object sender, string message) { Console.WriteLine(transfer.FileName + ": refused: " + message); };
+            return transfer;
+        }
+
         private static void Run(string command)
         {
             string[] words = command.Split(new char[] { ' ' }, 2);
@@ -79,6 +91,7 @@ namespace MEdiaSpaceOffice
             else if (words[0] == "door" && (argument == "on" || argument == "off")) conn.SetDoorAvailable(argument == "on");
             else if (words[0] == "motion" && (argument == "on" || argument == "off")) conn.MotionTrigger(argument == "on");
             else if (command == "ring") conn.RingHomeDoorbell();
+            else if (words[0] == "send" && File.Exists(argument)) Watch(new FileTransfer(conn, "/filetransfer/", new FileInfo(argument)), "Sending").Start();
             else Console.WriteLine(COMMANDS);
         }
     }
