@@ -41,6 +41,7 @@ namespace MEdiaSpaceHome {
             this.nudMotionTimeout.Value = this.conn.OfficeMotionTriggerTimeout;
             this.cbMotionSensorFlash.Checked = Properties.Settings.Default.MotionSensorFlash;
             this.nudMotionSensorFlashCount.Value = Properties.Settings.Default.MotionSensorFlashCount;
+            this.cbMotionSensorFocus.Checked = Properties.Settings.Default.MotionSensorFocus;
             this.cbMotionSensorSound.Checked = Properties.Settings.Default.MotionSensorSound;
             // An empty setting means no sound file is chosen. A non-empty path is wrapped without
             // checking that the file exists.
@@ -100,6 +101,7 @@ namespace MEdiaSpaceHome {
             this.conn.OfficeMotionTriggerTimeout = (int)this.nudMotionTimeout.Value;
             Properties.Settings.Default.MotionSensorFlash = this.cbMotionSensorFlash.Checked;
             Properties.Settings.Default.MotionSensorFlashCount = (int)this.nudMotionSensorFlashCount.Value;
+            Properties.Settings.Default.MotionSensorFocus = this.cbMotionSensorFocus.Checked;
             Properties.Settings.Default.MotionSensorSound = this.cbMotionSensorSound.Checked;
             // Tag holds the chosen FileInfo and the text box shows only its Name, so the full path
             // is taken from Tag.

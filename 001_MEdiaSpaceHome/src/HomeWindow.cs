@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading;
 
 using MEdiaSpaceCore;
+using static MEdiaSpaceCore.MediaSpaceConnection;
 
 namespace MEdiaSpaceHome {
     public partial class HomeWindow : Form {
@@ -89,7 +90,7 @@ namespace MEdiaSpaceHome {
         }
 
         private void AddChatMessage(string sender, string message) {
-            if (sender.Equals("office"))
+            if (sender.Equals("Office"))
                 txtChatOutput.SelectionColor = Color.Purple;
             else if (sender.Equals("home"))
                 txtChatOutput.SelectionColor = Color.Blue;
@@ -152,6 +153,7 @@ namespace MEdiaSpaceHome {
             // While connected but not in a call, video is sent at the slow rate. The fast rate
             // applies during a call or when disconnected.
             video.SetTransmitRate(Properties.Settings.Default.HomeFrameRateSlow);
+            conn.PopulateSettings();
             lblStatus.Text = "Connected to " + conn.ConnectedIP + ".";
             btnConnect.Image = Image.FromStream(GetType().Assembly.GetManifestResourceStream("MEdiaSpaceHome.Images.disconnect.gif"));
             btnPhone.Enabled = true;

@@ -169,7 +169,7 @@ namespace MEdiaSpaceCore
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(354, 119);
+            this.ClientSize = new System.Drawing.Size(354, 130);
             this.ControlBox = false;
             this.Controls.Add(this.lblFile);
             this.Controls.Add(this.pbProgress);
