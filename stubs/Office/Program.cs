@@ -37,7 +37,7 @@ namespace MEdiaSpaceOffice
             conn.ChatUpdated += delegate(string origin, string message) { if (origin == "Home") Console.WriteLine("Chat from home: " + message); };
             conn.DoorTriggered += delegate(bool value) { Console.WriteLine("Door triggered."); };
             conn.OfficeDoorbellTriggered += delegate(bool value) { Console.WriteLine("Office doorbell rang."); };
-            conn.HomeSkypeUserUpdated += delegate(string name) { Console.WriteLine("Home Skype name: " + name); };
+            conn.HomeSkypeUserUpdated += delegate(string name) { Console.WriteLine("Home Skype name: " + (name ?? "(none)")); };
             conn.StateUpdated += delegate(object sender, string key) { Console.WriteLine("Setting " + key + " = " + ((SubscriptionEventArgs)sender).Value); };
 
             string folder = args.Length > 0 ? args[0] : "received";

@@ -175,10 +175,14 @@ namespace MEdiaSpace.Tests
         }
 
         [Fact]
-        public void ConnectDialogRefusesTextThatIsNotAnAddress()
+        public void ConnectDialogOffersEarlierAddressesAndRefusesTextThatIsNotOne()
         {
+            MEdiaSpaceHome.Properties.Settings.Default.IPHistory = "|10.0.0.1|127.0.0.1|";
+            MEdiaSpaceHome.Properties.Settings.Default.LastIP = "127.0.0.1";
             ConnectDialog dialog = Stations.OnUi(() => new ConnectDialog());
             ComboBox address = Get<ComboBox>(dialog, "cbIP");
+            Assert.Equal(new object[] { "10.0.0.1", "127.0.0.1" }, Stations.OnUi(() => new System.Collections.ArrayList(address.Items).ToArray()));
+            Assert.Equal("127.0.0.1", address.Text);
             Stations.OnUi(delegate() { address.Text = "not an address"; return 0; });
             Stations.Call(dialog, "btnOK_Click", null, EventArgs.Empty);
             Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
