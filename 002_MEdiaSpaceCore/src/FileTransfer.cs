@@ -165,8 +165,10 @@ namespace MEdiaSpaceCore
 
             if (name == "receiverack" && (int)e.Value == CANCELLED)
             {
+                // The reason is read first: the sender's Finish removes the entry that holds it.
+                string message = this.conn.Dictionary[this.path + "/error"] as string;
                 this.Finish();
-                if (this.Refused != null) this.Refused(this, this.conn.Dictionary[this.path + "/error"] as string);
+                if (this.Refused != null) this.Refused(this, message);
                 return;
             }
             if (name == "receiverack" && this.file != null)

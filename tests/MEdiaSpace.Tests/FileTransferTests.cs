@@ -10,13 +10,18 @@ namespace MEdiaSpace.Tests
     {
         private static string sent;
 
-        private static FileTransfer Offer(Stations stations, int size)
+        private static FileInfo Write(int size)
         {
             sent = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
             byte[] data = new byte[size];
             new Random(size).NextBytes(data);
             File.WriteAllBytes(sent, data);
-            FileTransfer transfer = new FileTransfer(stations.Office, "/filetransfer/", new FileInfo(sent));
+            return new FileInfo(sent);
+        }
+
+        private static FileTransfer Offer(Stations stations, int size)
+        {
+            FileTransfer transfer = new FileTransfer(stations.Office, "/filetransfer/", Write(size));
             transfer.Start();
             return transfer;
         }
@@ -36,6 +41,29 @@ namespace MEdiaSpace.Tests
                 Stations.Call(Stations.Field(stations.Window, "frmTransfer"), "btnAccept_Click", null, EventArgs.Empty);
                 Assert.True(Stations.WaitFor(() => done && File.Exists(Path.Combine(folder, Path.GetFileName(sent)))));
                 Assert.Equal(File.ReadAllBytes(sent), File.ReadAllBytes(Path.Combine(folder, Path.GetFileName(sent))));
+            }
+        }
+
+        [Fact]
+        public void FileSentFromTheHomeArrivesWholeAtTheOffice()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            using (Stations stations = new Stations())
+            {
+                stations.Connect();
+                stations.Office.FileTransferRequested += delegate(string path) { new FileTransfer(stations.Office, path, new DirectoryInfo(folder)).Accept(); };
+                FileTransferDialog dialog = Stations.OnUi(delegate()
+                {
+                    FileTransferDialog shown = new FileTransferDialog(false);
+                    shown.Transfer = new FileTransfer(stations.Home, "/filetransfer/", Write(200000));
+                    shown.Show();
+                    return shown;
+                });
+
+                Label status = (Label)Stations.Field(dialog, "lblStatus");
+                Assert.True(Stations.WaitFor(() => status.Text == "Done."));
+                Assert.Equal(File.ReadAllBytes(sent), File.ReadAllBytes(Path.Combine(folder, Path.GetFileName(sent))));
+                Stations.OnUi(delegate() { dialog.Dispose(); return 0; });
             }
         }
 

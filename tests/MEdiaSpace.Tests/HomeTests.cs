@@ -69,7 +69,7 @@ namespace MEdiaSpace.Tests
         }
 
         [Fact]
-        public void SkypeNamesReachTheOtherSide()
+        public void PhoneButtonCallsTheOfficesSkypeNameAndHangsUp()
         {
             using (Stations stations = new Stations())
             {
@@ -80,6 +80,12 @@ namespace MEdiaSpace.Tests
                 Stations.OnUi(delegate() { stations.Office.OfficeSkypeUsername = "officeuser"; return 0; });
                 Assert.True(Stations.WaitFor(() => audio.TargetUsername == "officeuser"));
                 Assert.True(Stations.WaitFor(() => home == audio.CurrentUsername));
+
+                Stations.Call(stations.Window, "btnPhone_Click", null, EventArgs.Empty);
+                Assert.True(Stations.WaitFor(() => audio.IsTalking));
+                Assert.Equal("officeuser", Get<SKYPE4COMLib.Call>(audio, "call").PartnerHandle);
+                Stations.Call(stations.Window, "btnPhone_Click", null, EventArgs.Empty);
+                Assert.True(Stations.WaitFor(() => !audio.IsTalking));
             }
         }
 
@@ -141,14 +147,16 @@ namespace MEdiaSpace.Tests
                 stations.Connect();
                 Assert.True(Stations.WaitFor(() => { lock (seen) return seen.Count == 7; }));
 
-                MEdiaSpaceHome.Properties.Settings.Default.MotionSensorFocus = false;
+                // A threshold that the store has not held yet, so only the panel's OK can publish it.
+                int threshold = MEdiaSpaceHome.Properties.Settings.Default.OfficeMotionThreshold == 700 ? 300 : 700;
+                MEdiaSpaceHome.Properties.Settings.Default.MotionSensorFocus = true;
                 ControlPanel panel = Stations.OnUi(() => new ControlPanel(stations.Home));
                 CheckBox focus = Get<CheckBox>(panel, "cbMotionSensorFocus");
-                Assert.False(focus.Checked);
-                Stations.OnUi(delegate() { Get<TrackBar>(panel, "slMotionThreshold").Value = 700; focus.Checked = true; return 0; });
+                Assert.True(focus.Checked);
+                Stations.OnUi(delegate() { Get<TrackBar>(panel, "slMotionThreshold").Value = threshold; focus.Checked = false; return 0; });
                 Stations.Call(panel, "acceptButton_Click", null, EventArgs.Empty);
-                Assert.True(MEdiaSpaceHome.Properties.Settings.Default.MotionSensorFocus);
-                Assert.True(Stations.WaitFor(() => { lock (seen) return 700.Equals(seen["officemotionthreshold"]); }));
+                Assert.False(MEdiaSpaceHome.Properties.Settings.Default.MotionSensorFocus);
+                Assert.True(Stations.WaitFor(() => { lock (seen) return threshold.Equals(seen["officemotionthreshold"]); }));
             }
         }
 
@@ -159,15 +167,20 @@ namespace MEdiaSpace.Tests
             {
                 stations.Connect();
                 Bitmap atoffice = null;
+                int tooffice = 0, tohome = 0;
                 VideoManager office = Stations.OnUi(() => new VideoManager(stations.Office, new Size(160, 120), 10, 50));
-                office.RemoteFrameReceived += delegate(object sender, Bitmap frame) { atoffice = frame; };
+                office.RemoteFrameReceived += delegate(object sender, Bitmap frame) { atoffice = frame; tooffice++; };
                 office.SetTransmitRate(10);
                 office.StartVideo();
                 office.StartTransmitting();
-                Get<VideoManager>(stations.Window, "video").StartTransmitting();
+                VideoManager home = Get<VideoManager>(stations.Window, "video");
+                home.RemoteFrameReceived += delegate { tohome++; };
+                home.SetTransmitRate(10);
+                home.StartTransmitting();
 
+                // Past the first frame each way, every frame waits for the last one's acknowledgement.
                 PictureBox incoming = Get<PictureBox>(stations.Window, "pbIncoming");
-                Assert.True(Stations.WaitFor(() => incoming.Image != null && atoffice != null));
+                Assert.True(Stations.WaitFor(() => incoming.Image != null && tooffice >= 5 && tohome >= 5));
                 Assert.Equal(new Size(160, 120), incoming.Image.Size);
                 Assert.Equal(MEdiaSpaceHome.Properties.Settings.Default.HomeCaptureSize, atoffice.Size);
                 office.StopTransmitting();

@@ -72,18 +72,30 @@ namespace MEdiaSpace.Tests
         private static Control StartUi()
         {
             Control root = null;
+            Exception failure = null;
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(delegate()
             {
-                root = new Control();
-                root.CreateControl();
-                ready.Set();
-                Application.Run();
+                try
+                {
+                    root = new Control();
+                    root.CreateControl();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                finally
+                {
+                    ready.Set();
+                }
+                if (failure == null) Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            ready.WaitOne();
+            if (!ready.WaitOne(30000)) throw new TimeoutException("The UI thread did not start in 30 s.");
+            if (failure != null) throw new InvalidOperationException("The UI thread did not start: " + failure, failure);
             new MediaSpaceServer(8080, 6969).Start();
             return root;
         }
