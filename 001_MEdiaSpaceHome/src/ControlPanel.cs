@@ -25,6 +25,22 @@ namespace MEdiaSpaceHome {
         /// everything has been stored.
         /// </summary>
         private void acceptButton_Click(object sender, EventArgs e) {
+            // The rates are checked before anything is applied, so a rate that is not a number
+            // changes nothing and the panel stays open.
+            float rate;
+            foreach (TextBox box in new TextBox[] { this.txtHomeCaptureRate, this.txtHomeFrameRateFast, this.txtHomeFrameRateSlow,
+                    this.txtOfficeCaptureRate, this.txtOfficeFrameRateFast, this.txtOfficeFrameRateSlow }) {
+                if (!float.TryParse(box.Text, out rate)) {
+                    MessageBox.Show(
+                        this,
+                        "Each capture and frame rate must be a number, and \"" + box.Text + "\" is not one.",
+                        "Control Panel",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Exclamation);
+                    box.Focus();
+                    return;
+                }
+            }
             this.ApplySettings();
 
             // DialogResult is set before Close so that ShowDialog returns OK to the caller.
@@ -133,9 +149,7 @@ namespace MEdiaSpaceHome {
                 Properties.Settings.Default.HomeCaptureSize = new Size(320, 240);
             else if (this.rbHomeCaptureSize640x480.Checked)
                 Properties.Settings.Default.HomeCaptureSize = new Size(640, 480);
-            // float.Parse uses the current culture and throws FormatException on bad or empty
-            // text. Anything assigned above is already set in memory and on the connection, but
-            // Save is never reached and the dialog stays open.
+            // float.Parse uses the current culture. acceptButton_Click has checked every rate.
             Properties.Settings.Default.HomeCaptureRate = float.Parse(this.txtHomeCaptureRate.Text);
             // The slider value is stored only when JPEG is chosen. Raw always stores 0, whatever
             // the slider shows.

@@ -141,7 +141,7 @@ namespace MEdiaSpaceHome {
                             MessageBoxIcon.Exclamation);
                     }
 
-                    cdialog.Hide();
+                    cdialog.Close();
                 }
             } else {
                 video.StopTransmitting();
@@ -166,7 +166,7 @@ namespace MEdiaSpaceHome {
         private void conn_Disconnected(object sender, EventArgs e) {
             video.SetTransmitRate(Properties.Settings.Default.HomeFrameRateFast);
             // This handler may run off the UI thread, so control updates go through
-            // ThreadSafeCall. The lblStatus assignment that follows does not.
+            // ThreadSafeCall, and the status label's through BeginInvoke.
             ThreadSafeCall(pbIncoming, "Image", new object[] { null });
             ThreadSafeCall(btnConnect, "Image", new object[] { Image.FromStream(GetType().Assembly.GetManifestResourceStream("MEdiaSpaceHome.Images.connect.gif")) });
             ThreadSafeCall(btnDoor, "Enabled", new object[] { false });
@@ -175,7 +175,10 @@ namespace MEdiaSpaceHome {
             ThreadSafeCall(btnDocument, "Enabled", new object[] { false });
             ThreadSafeCall(txtChatOutput, "Enabled", new object[] { false });
             ThreadSafeCall(txtChatInput, "Enabled", new object[] { false });
-            lblStatus.Text = "Disconnected.";
+            if (InvokeRequired)
+                BeginInvoke((MethodInvoker)delegate { lblStatus.Text = "Disconnected."; });
+            else
+                lblStatus.Text = "Disconnected.";
         }
 
         private void video_LocalFrameReceived(object sender, Bitmap frame) {
@@ -217,8 +220,8 @@ namespace MEdiaSpaceHome {
         }
 
         private void audio_CallingAvailable(bool available) {
-            // The button is enabled whatever the value of the available flag.
-            ThreadSafeCall(btnPhone, "Enabled", new object[] { true });
+            // The button is enabled only while calling is available and the office is connected.
+            ThreadSafeCall(btnPhone, "Enabled", new object[] { available && conn.IsConnected });
         }
 
         private void conn_OfficeSkypeUserUpdated(string username) {

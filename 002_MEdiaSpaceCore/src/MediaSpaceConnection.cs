@@ -38,6 +38,7 @@ namespace MEdiaSpaceCore
         protected bool isconnected = false;                 // Whether or not a connection is established to the media space software.
         protected string connectedip = "";                  // The IP that the media space is expecting.
         private bool isdisconnecting = false;               // Used to lock threads in the connection phase.
+        private object disconnectlock = new object();       // Guards isdisconnecting and the timer's restart.
 
         // Pull in the objects necessary to run the core software.
         protected SharedDictionary sd = new SharedDictionary();
@@ -450,9 +451,13 @@ namespace MEdiaSpaceCore
         /// </summary>
         public void Disconnect()
         {
-            // Ensure we're not alreadly shutting down.
-            if (isdisconnecting) return;
-            else isdisconnecting = true;
+            // Ensure we're not alreadly shutting down. The check and set are one step, so only one
+            // thread goes on.
+            lock (disconnectlock)
+            {
+                if (isdisconnecting) return;
+                else isdisconnecting = true;
+            }
 
             // Clear the retrieval timer event.
             if (timer != null)
@@ -758,7 +763,7 @@ namespace MEdiaSpaceCore
         {
             // The timer is stopped first so polls cannot overlap. It is restarted at the end only
             // if the connection is still alive.
-            timer.Stop();
+            ((System.Timers.Timer)sender).Stop();
             if (isdisconnecting) return;
 
             // Minimize Skype if the Skype window is set to its default position.
@@ -773,22 +778,28 @@ namespace MEdiaSpaceCore
                 gtclient.Update();
                 // Messages stay queued when no VideoPacketReceived handler is attached, and they
                 // are read on the next tick once one is.
-                while ((msgreceived = videostream.DequeueMessage(0)) != null && VideoPacketReceived != null)
+                while (VideoPacketReceived != null && (msgreceived = videostream.DequeueMessage(0)) != null)
                     VideoPacketReceived(msgreceived);
             }
             catch { }
 
-            if (gtclient == null || gtclient.Connexions.Count == 0)
+            // A Disconnect on another thread may have taken this poll's timer meanwhile. It closes
+            // the connection itself, so the poll then neither reports a loss nor restarts.
+            lock (disconnectlock)
             {
-                // Disconnect runs on the timer thread. ConnectionLost is then posted to the UI
-                // thread and fires after the disconnect has finished.
-                Disconnect();
-                if (ConnectionLost != null)
+                if (isdisconnecting || sender != timer) return;
+                if (gtclient == null || gtclient.Connexions.Count == 0)
                 {
-                    synchroot.BeginInvoke(ConnectionLost, new object[] { this, new EventArgs() });
+                    // Disconnect runs on the timer thread. ConnectionLost is then posted to the UI
+                    // thread and fires after the disconnect has finished.
+                    Disconnect();
+                    if (ConnectionLost != null)
+                    {
+                        synchroot.BeginInvoke(ConnectionLost, new object[] { this, new EventArgs() });
+                    }
                 }
+                else timer.Start();
             }
-            else timer.Start();
         }
         #endregion
 

@@ -34,6 +34,21 @@ namespace MEdiaSpace.Tests
                 Assert.Equal("", stations.Home.ConnectedIP);
                 Assert.Equal(1, connected);
                 Assert.Equal(1, disconnected);
+
+                // A lost connection is closed off the UI thread; the shown window is updated on its own.
+                MEdiaSpaceHome.Properties.Settings.Default.ConnectOnStart = false;
+                Stations.OnUi(delegate() { stations.Window.Show(); return 0; });
+                Assert.True(Stations.OnUi(() => stations.Home.Connect("127.0.0.1", 8080)));
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    stations.Home.Disconnect();
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
+                Assert.True(Stations.WaitFor(() => Get<ToolStripStatusLabel>(stations.Window, "lblStatus").Text == "Disconnected."));
             }
         }
 
@@ -154,6 +169,25 @@ namespace MEdiaSpace.Tests
                 CheckBox focus = Get<CheckBox>(panel, "cbMotionSensorFocus");
                 Assert.True(focus.Checked);
                 Stations.OnUi(delegate() { Get<TrackBar>(panel, "slMotionThreshold").Value = threshold; focus.Checked = false; return 0; });
+
+                // A rate that is not a number is refused with a message before anything is applied.
+                TextBox rate = Get<TextBox>(panel, "txtOfficeFrameRateSlow");
+                string good = rate.Text;
+                Stations.OnUi(delegate() { rate.Text = "abc"; return 0; });
+                IAsyncResult click = stations.Window.BeginInvoke((MethodInvoker)delegate { Stations.Call(panel, "acceptButton_Click", null, EventArgs.Empty); });
+                Form message = null;
+                Assert.True(Stations.WaitFor(delegate()
+                {
+                    foreach (Form form in Application.OpenForms)
+                        if (form != panel && form.Text == "Control Panel") message = form;
+                    return message != null;
+                }));
+                Stations.OnUi(delegate() { message.Close(); return 0; });
+                Assert.True(Stations.WaitFor(() => click.IsCompleted));
+                Assert.True(MEdiaSpaceHome.Properties.Settings.Default.MotionSensorFocus);
+                Assert.NotEqual(DialogResult.OK, panel.DialogResult);
+
+                Stations.OnUi(delegate() { rate.Text = good; return 0; });
                 Stations.Call(panel, "acceptButton_Click", null, EventArgs.Empty);
                 Assert.False(MEdiaSpaceHome.Properties.Settings.Default.MotionSensorFocus);
                 Assert.True(Stations.WaitFor(() => { lock (seen) return threshold.Equals(seen["officemotionthreshold"]); }));
