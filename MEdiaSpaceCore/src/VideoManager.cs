@@ -71,7 +71,7 @@ namespace MEdiaSpaceCore
                 else
                 {
                     EncoderParameters parameters = new EncoderParameters(1);
-                    parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)(100 - compression));
+                    parameters.Param[0] = new EncoderParameter(Encoder.Quality, 100 - compression);
                     frame.Save(stream, Array.Find(ImageCodecInfo.GetImageEncoders(), delegate(ImageCodecInfo codec) { return codec.FormatID == ImageFormat.Jpeg.Guid; }), parameters);
                 }
                 this.data = stream.ToArray();

@@ -80,11 +80,11 @@ namespace MEdiaSpaceHome {
         }
 
         private void SaveConnectionSettings(string ip) {
-            Properties.Settings.Default.LastIP = ip.ToString();
-            if (!Properties.Settings.Default.IPHistory.Contains("|" + ip.ToString() + "|")) {
+            Properties.Settings.Default.LastIP = ip;
+            if (!Properties.Settings.Default.IPHistory.Contains("|" + ip + "|")) {
                 if (Properties.Settings.Default.IPHistory == String.Empty)
                     Properties.Settings.Default.IPHistory = "|";
-                Properties.Settings.Default.IPHistory = Properties.Settings.Default.IPHistory + ip.ToString() + "|";
+                Properties.Settings.Default.IPHistory = Properties.Settings.Default.IPHistory + ip + "|";
             }
             Properties.Settings.Default.Save();
         }
